@@ -1,0 +1,15 @@
+namespace MinoFen.Models.Medilink.Request.Body
+{
+    /// <summary>
+    /// Body that posts a final diagnosis with its ICD code; RequestType selects the operation.
+    /// </summary>
+    public class CF2FinalICD
+    {
+        public string ClaimNumber { get; set; }
+        public string FinalDiagnosis { get; set; }
+        public string ICDCode { get; set; }
+        public string RequestType { get; set; }
+        public string MLUsername { get; set; }
+        public string MLPassword { get; set; }
+    }
+}

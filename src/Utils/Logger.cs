@@ -1,0 +1,61 @@
+using System.IO;
+using System;
+
+namespace MinoFen.Utils
+{
+    /// <summary>
+    /// Process-wide logger reached through Instance; each call appends one line to a per-day text
+    /// file in the application base directory.
+    /// </summary>
+    public class Logger
+    {
+        private StreamWriter _streamWriter;
+        /// <summary>
+        /// Created once at type load; Instance always returns this same object.
+        /// </summary>
+        private static readonly Logger _instance = new Logger();
+
+        public Logger() { }
+
+        public static Logger Instance
+        {
+            get { return _instance; }
+        }
+
+        /// <summary>
+        /// Writes the time, the exception's Source and its Message; the stack trace and inner
+        /// exceptions are not written.
+        /// </summary>
+        public async void Error(Exception ex)
+        {
+            // The file name joins month, day and year with no padding, so month 3, day 5 gives
+            // "Log_35" followed by the year. The true flag appends instead of overwriting.
+            _streamWriter = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory + "Log_" + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString() + DateTime.Now.Year.ToString() + ".txt", true);
+
+            await _streamWriter.WriteLineAsync(DateTime.Now.ToString() + " : " + ex.Source.ToString().Trim() + " : " + ex.Message.ToString().Trim());
+            CleanUpStreamWriter();
+        }
+
+        /// <summary>
+        /// Line shape is "time : {method} : action : message".
+        /// </summary>
+        public async void Information(string method, string action, string message)
+        {
+            _streamWriter = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory + "Log_" + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString() + DateTime.Now.Year.ToString() + ".txt", true);
+
+            await _streamWriter.WriteLineAsync(DateTime.Now.ToString() + " : {" + method + "} : " + action + " : " + message);
+            CleanUpStreamWriter();
+        }
+
+        /// <summary>
+        /// Flush before Close so the awaited line reaches disk, then drop the reference so the next
+        /// call opens a new writer.
+        /// </summary>
+        private void CleanUpStreamWriter()
+        {
+            _streamWriter.Flush();
+            _streamWriter.Close();
+            _streamWriter = null;
+        }
+    }
+}
