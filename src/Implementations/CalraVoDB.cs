@@ -1,6 +1,6 @@
 using System;
 using MinoFen.APIService;
-using MinoFen.DataService;
+using CalraVo.DataService;
 using MinoFen.DBService;
 using MinoFen.Models;
 

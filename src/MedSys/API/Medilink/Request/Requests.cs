@@ -1,0 +1,74 @@
+using CalraVo.API.Medilink;
+
+namespace MedSys.API.Medilink.Request
+{
+    // Gateway requests: each class name is the path the request goes to ({EClaimsURI}api/{name}).
+    public class CheckDoctorsAccreditation : RequestBase { }
+    public class CheckMemberElibility : RequestBase { }
+    public class CheckSinglePeriod : RequestBase { }
+    public class ClaimStatus : RequestBase { }
+    public class DeleteResubmitDocument : RequestBase { }
+    public class GetBenefitCodeList : RequestBase { }
+    public class GetCF2Doctors : RequestBase { }
+    public class GetCF2FinalDiagnosis : RequestBase { }
+    public class GetCF2FinalICD : RequestBase { }
+    public class GetCF2FinalRVS : RequestBase { }
+    public class GetCF2Procedures : RequestBase { }
+    public class GetCF3CourseWard : RequestBase { }
+    public class GetCF3Criteria : RequestBase { }
+    public class GetCF3ParticularsDRGMED : RequestBase { }
+    public class GetCF3ParticularsXLSO : RequestBase { }
+    public class GetCaseRate : RequestBase { }
+    public class GetClaimDetails : RequestBase { }
+    public class GetClaimDoctors : RequestBase { }
+    public class GetClaimSupportDocs : RequestBase { }
+    public class GetDiagnosticTypeList : RequestBase { }
+    public class GetHMOType : RequestBase { }
+    public class GetICDbyICDCode : RequestBase { }
+    public class GetMemberEligNoResponseDoc : RequestBase { }
+    public class GetMembershipType : RequestBase { }
+    public class GetPHClaimReceiptHeader : RequestBase { }
+    public class GetPHClaimReceiptItems : RequestBase { }
+    public class GetPHClaimSeriesNo : RequestBase { }
+    public class GetPHDocumentType : RequestBase { }
+    public class GetPatientDisposition : RequestBase { }
+    public class GetRVSbyRVSCode : RequestBase { }
+    public class GetRelationshipList : RequestBase { }
+    public class GetResubmitClaimSupportDocs : RequestBase { }
+    public class GetTransmittalNo : RequestBase { }
+    public class GetVoucherClaim : RequestBase { }
+    public class GetVoucherHeader : RequestBase { }
+    public class GetVoucherPayee : RequestBase { }
+    public class IsAlreadyResubmitted : RequestBase { }
+    public class MedilinkDateTime : RequestBase { }
+    public class MembersPIN : RequestBase { }
+    public class PHICDateTime : RequestBase { }
+    public class ReSubmitClaim : RequestBase { }
+    public class ReturnedClaimDetail : RequestBase { }
+    public class SaveAdmissionDischargeDate : RequestBase { }
+    public class SaveCF2Doctors : RequestBase { }
+    public class SaveCF2FinalDiagnosis : RequestBase { }
+    public class SaveCF2FinalICD : RequestBase { }
+    public class SaveCF2FinalRVS : RequestBase { }
+    public class SaveCF2Procedures : RequestBase { }
+    public class SaveCF3Criteria : RequestBase { }
+    public class SaveCF3ParticularsDRGMED : RequestBase { }
+    public class SaveCF3ParticularsXLSO : RequestBase { }
+    public class SaveClaimSupportDocs : RequestBase { }
+    public class SaveIsClaimReady : RequestBase { }
+    public class SaveMemberElibility : RequestBase { }
+    public class SavePHClaim : RequestBase { }
+    public class SavePHClaimReceiptHeader : RequestBase { }
+    public class SaveReceiptItems : RequestBase { }
+    public class SaveResubmitDocument : RequestBase { }
+    public class SearchCaseRate : RequestBase { }
+    public class SearchClaimsInquiry : RequestBase { }
+    public class SearchEmployer : RequestBase { }
+    public class SearchHospital : RequestBase { }
+    public class SearchPHClaim : RequestBase { }
+    public class SubmitClaimV1 : RequestBase { }
+    public class SubmitClaimV2 : RequestBase { }
+    public class SubmitToEclaims : RequestBase { }
+    public class UploadClaimSupportDocs : RequestBase { }
+    public class UploadResubmitSupportDocs : RequestBase { }
+}
