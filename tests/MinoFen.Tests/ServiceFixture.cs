@@ -3,6 +3,8 @@ using System.Diagnostics;
 using System.IO;
 using System.ServiceModel;
 using System.Threading;
+using MinoFen.Models.eClaims.Request;
+using MinoFen.Models.eClaims.Response;
 using Xunit;
 
 namespace MinoFen.Tests
@@ -38,6 +40,20 @@ namespace MinoFen.Tests
 
         public ICalraVoDB CalraVoDB => new ChannelFactory<ICalraVoDB>(new BasicHttpBinding(),
             "http://127.0.0.1:8733/CalraVoDB").CreateChannel();
+
+        /// <summary>
+        /// Eligibility of the first member in the stand-in's file (or of a member it lacks), which
+        /// makes a new claim there.
+        /// </summary>
+        public Eligibility CheckEligibility(string patientLastName, string admissionDate = "12-01-2026", bool knownMember = true)
+        {
+            return EClaims.CheckMemberEligibility(new CheckEligibility
+            {
+                PIN = "010000000001", MLastName = "DELA CRUZ", MFirstName = "JUAN", MBirthDate = knownMember ? "01-15-1980" : "01-15-1981",
+                PatientIs = "D", PLastName = patientLastName, PFirstName = "ANA", PBirthDate = "05-05-2010",
+                AdmissionDate = admissionDate, DischargeDate = admissionDate, MembershipType = "S"
+            });
+        }
 
         public void Dispose()
         {
