@@ -22,10 +22,9 @@ namespace MinoFen.Tests
         [Fact]
         public void EClaimsSetLoginInfoRewritesTheConfigAndTheNextCallUsesIt()
         {
-            IEClaims eClaims = _service.EClaims;
             try
             {
-                eClaims.SetLoginInfo("127.0.0.1", "no_such_catalog", "medicare", "medicare");
+                _service.EClaims.SetLoginInfo("127.0.0.1", "no_such_catalog", "medicare", "medicare");
                 Assert.Contains("Initial Catalog=no_such_catalog", File.ReadAllText(_service.ConfigPath));
                 Assert.ThrowsAny<FaultException>(() => _service.EClaims.GetCaseRate(ServiceFixture.MLUser, ServiceFixture.MLPassword));
             }
