@@ -14,6 +14,7 @@ var rows = new Dictionary<string, List<JsonObject>>();
 var resubmitted = new Dictionary<string, JsonObject>();
 var seq = 1000;
 foreach (var claim in Objects("ReturnedClaims")) claims[S(claim, "ClaimNumber")!] = (JsonObject)claim.DeepClone();
+rows["CourseWard"] = Objects("CourseWard").ToList();
 
 // Eligibility and submission bodies name the member and patient fields otherwise than a claim does.
 var toClaim = new Dictionary<string, string>
@@ -110,7 +111,7 @@ Read("GetCF2FinalRVS", "SaveCF2FinalRVS");
 Read("GetCF3Criteria", "SaveCF3Criteria");
 Read("GetCF3ParticularsDRGMED", "SaveCF3ParticularsDRGMED");
 Read("GetCF3ParticularsXLSO", "SaveCF3ParticularsXLSO");
-Read("GetCF3CourseWard");
+Read("GetCF3CourseWard", "CourseWard");
 Read("GetPHClaimReceiptHeader", "SavePHClaimReceiptHeader");
 Read("GetPHClaimReceiptItems", "SaveReceiptItems");
 Read("GetClaimSupportDocs", "SaveClaimSupportDocs", "UploadClaimSupportDocs");

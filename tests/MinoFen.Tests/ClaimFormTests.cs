@@ -82,7 +82,8 @@ namespace MinoFen.Tests
             Assert.Equal("Fever of 3 days", Assert.Single(_eClaims.GetCF3Criteria(ML, Password, claim)).Criteria);
             Assert.Equal("Paracetamol", Assert.Single(_eClaims.GetCF3ParticularsDRGMED(ML, Password, claim)).GenericName);
             Assert.Equal("CBC", Assert.Single(_eClaims.GetCF3ParticularsXLSO(ML, Password, claim)).DiagnosticName);
-            Assert.Empty(_eClaims.GetCF3CourseWard(ML, Password, claim));
+            Assert.Equal(new[] { "High fever, low platelet count", "Afebrile, platelets rising" },
+                _eClaims.GetCF3CourseWard(ML, Password, "CN2026090001").Select(c => c.Findings));
         }
 
         [Fact]
