@@ -676,9 +676,9 @@ namespace MinoFen.APIService
                 var responseContent = JsonConvert.DeserializeObject<string>(jsonContent.Result);
                 // The list is tried in order and the first exact match wins. "M/d/yyyy h:mm:ss tt"
                 // covers single-digit months, days and hours with an AM/PM marker. "MM/dd/yyyy
-                // hh:mm:ss" has no marker and needs two-digit fields. Any other shape falls
-                // through to the 1900-01-01 value.
-                var dateFormats = new string[] { "M/d/yyyy h:mm:ss tt", "M/d/yyyy h:mm tt", "MM/dd/yyyy hh:mm:ss", "M/d/yyyy h:mm:ss", "M/d/yyyy hh:mm tt", "M/d/yyyy hh tt", "M/d/yyyy h:mm", "M/d/yyyy h:mm", "MM/dd/yyyy hh:mm", "M/dd/yyyy hh:mm" };
+                // HH:mm:ss" has no marker, reads 24-hour time and needs two-digit fields. Any
+                // other shape falls through to the 1900-01-01 value.
+                var dateFormats = new string[] { "M/d/yyyy h:mm:ss tt", "M/d/yyyy h:mm tt", "MM/dd/yyyy HH:mm:ss", "M/d/yyyy H:mm:ss", "M/d/yyyy hh:mm tt", "M/d/yyyy hh tt", "M/d/yyyy H:mm", "M/d/yyyy H:mm", "MM/dd/yyyy HH:mm", "M/dd/yyyy HH:mm" };
                 DateTime result;
                 // The culture is fixed to en-US so month/day order and the AM/PM designators do
                 // not depend on the host's regional settings.
@@ -2008,7 +2008,7 @@ namespace MinoFen.APIService
                 // This is the same ordered format list as GetPHICDateTime, and the first exact
                 // match wins. If one list changes, the other needs the same change or the two
                 // server clocks will parse differently.
-                var dateFormats = new string[] { "M/d/yyyy h:mm:ss tt", "M/d/yyyy h:mm tt", "MM/dd/yyyy hh:mm:ss", "M/d/yyyy h:mm:ss", "M/d/yyyy hh:mm tt", "M/d/yyyy hh tt", "M/d/yyyy h:mm", "M/d/yyyy h:mm", "MM/dd/yyyy hh:mm", "M/dd/yyyy hh:mm" };
+                var dateFormats = new string[] { "M/d/yyyy h:mm:ss tt", "M/d/yyyy h:mm tt", "MM/dd/yyyy HH:mm:ss", "M/d/yyyy H:mm:ss", "M/d/yyyy hh:mm tt", "M/d/yyyy hh tt", "M/d/yyyy H:mm", "M/d/yyyy H:mm", "MM/dd/yyyy HH:mm", "M/dd/yyyy HH:mm" };
                 DateTime result;
                 // The en-US culture keeps month-first order and the AM/PM designators independent
                 // of the machine's locale.

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Data.Common;
 using MinoFen.APIService;
 using MinoFen.Models;
 using MinoFen.Models.eClaims.Request;
@@ -34,10 +35,9 @@ namespace MinoFen.Implementations
             System.Configuration.Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
             ConnectionStringsSection conSection = (ConnectionStringsSection)config.GetSection("connectionStrings");
             // An entry named "MedicareDB" must already exist in the file; the indexer returns null
-            // when it is missing, and setting the string then throws. The four values are inserted
-            // as given, so a value holding ';' or '=' changes how the rest of the connection
-            // string is read.
-            conSection.ConnectionStrings["MedicareDB"].ConnectionString = string.Format("Data Source={0}; Initial Catalog={1}; User Id={2}; Password={3}", dataSource, initialCatalog, userId, password);
+            // when it is missing, and setting the string then throws. The builder quotes a value
+            // holding ';' or '=', so each value is read back whole and adds no other keyword.
+            conSection.ConnectionStrings["MedicareDB"].ConnectionString = new DbConnectionStringBuilder { { "Data Source", dataSource }, { "Initial Catalog", initialCatalog }, { "User Id", userId }, { "Password", password } }.ConnectionString;
             // Save runs before RefreshSection; the refresh drops the cached section so the next
             // read in this process loads the value just written.
             config.Save();

@@ -1,5 +1,6 @@
 using System.IO;
 using System;
+using System.Threading;
 
 namespace MinoFen.Utils
 {
@@ -10,6 +11,10 @@ namespace MinoFen.Utils
     public class Logger
     {
         private StreamWriter _streamWriter;
+        /// <summary>
+        /// Lets one call at a time open, write and close the shared writer and the day's file.
+        /// </summary>
+        private readonly SemaphoreSlim _writeLock = new SemaphoreSlim(1, 1);
         /// <summary>
         /// Created once at type load; Instance always returns this same object.
         /// </summary>
@@ -28,12 +33,17 @@ namespace MinoFen.Utils
         /// </summary>
         public async void Error(Exception ex)
         {
-            // The file name joins month, day and year with no padding, so month 3, day 5 gives
-            // "Log_35" followed by the year. The true flag appends instead of overwriting.
-            _streamWriter = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory + "Log_" + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString() + DateTime.Now.Year.ToString() + ".txt", true);
+            // The file name joins two-digit month, two-digit day and the year, so month 3, day 5
+            // gives "Log_0305" followed by the year. The true flag appends instead of overwriting.
+            await _writeLock.WaitAsync();
+            try
+            {
+                _streamWriter = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory + "Log_" + DateTime.Now.Month.ToString("00") + DateTime.Now.Day.ToString("00") + DateTime.Now.Year.ToString() + ".txt", true);
 
-            await _streamWriter.WriteLineAsync(DateTime.Now.ToString() + " : " + ex.Source.ToString().Trim() + " : " + ex.Message.ToString().Trim());
-            CleanUpStreamWriter();
+                await _streamWriter.WriteLineAsync(DateTime.Now.ToString() + " : " + ex.Source?.Trim() + " : " + ex.Message.ToString().Trim());
+                CleanUpStreamWriter();
+            }
+            finally { _writeLock.Release(); }
         }
 
         /// <summary>
@@ -41,10 +51,15 @@ namespace MinoFen.Utils
         /// </summary>
         public async void Information(string method, string action, string message)
         {
-            _streamWriter = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory + "Log_" + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString() + DateTime.Now.Year.ToString() + ".txt", true);
+            await _writeLock.WaitAsync();
+            try
+            {
+                _streamWriter = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory + "Log_" + DateTime.Now.Month.ToString("00") + DateTime.Now.Day.ToString("00") + DateTime.Now.Year.ToString() + ".txt", true);
 
-            await _streamWriter.WriteLineAsync(DateTime.Now.ToString() + " : {" + method + "} : " + action + " : " + message);
-            CleanUpStreamWriter();
+                await _streamWriter.WriteLineAsync(DateTime.Now.ToString() + " : {" + method + "} : " + action + " : " + message);
+                CleanUpStreamWriter();
+            }
+            finally { _writeLock.Release(); }
         }
 
         /// <summary>

@@ -1,6 +1,9 @@
 using System;
+using System.Data.Common;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
+using System.Xml.Linq;
 using MinoFen.Models;
 using Xunit;
 
@@ -27,6 +30,12 @@ namespace MinoFen.Tests
                 _service.EClaims.SetLoginInfo("127.0.0.1", "no_such_catalog", "medicare", "medicare");
                 Assert.Contains("Initial Catalog=no_such_catalog", File.ReadAllText(_service.ConfigPath));
                 Assert.ThrowsAny<FaultException>(() => _service.EClaims.GetCaseRate(ServiceFixture.MLUser, ServiceFixture.MLPassword));
+
+                _service.EClaims.SetLoginInfo("127.0.0.1", "medicare", "medicare", "pass;word");
+                var saved = new DbConnectionStringBuilder { ConnectionString = (string)XDocument.Load(_service.ConfigPath).Descendants("add")
+                    .Single(a => (string)a.Attribute("name") == "MedicareDB").Attribute("connectionString") };
+                Assert.Equal("pass;word", saved["Password"]);
+                Assert.Equal("medicare", saved["Initial Catalog"]);
             }
             finally
             {
