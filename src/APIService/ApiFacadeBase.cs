@@ -32,24 +32,21 @@ namespace MinoFen.APIService
             try
             {
                 CalraVoDBService calraVoService = new CalraVoDBService();
-                // This local variable shadows the RequestHeader property inside this block. The
-                // right-hand side of each assignment below reads the database record, not the
-                // property.
-                CalraVo.DataService.RequestHeader RequestHeader = calraVoService.RequestHeader(calraVoService.ConnectionString);
+                CalraVo.DataService.RequestHeader storedHeader = calraVoService.RequestHeader(calraVoService.ConnectionString);
 
                 // Copies the fields one by one into the API header type. A field added to the
                 // database record is not carried over unless it is also assigned here.
                 _requestHeader = new CalraVo.API.Medilink.Models.RequestHeader()
                 {
-                    EClaimsURI = RequestHeader.EClaimsURI,
-                    TokenType = RequestHeader.TokenType,
-                    Token = RequestHeader.Token,
-                    MLUserName = RequestHeader.MLUserName,
-                    MLPassword = RequestHeader.MLPassword,
-                    PHUserName = RequestHeader.PHUserName,
-                    PHPassword =  RequestHeader.PHPassword,
-                    TokenUserName = RequestHeader.TokenUserName,
-                    TokenPassword = RequestHeader.TokenPassword
+                    EClaimsURI = storedHeader.EClaimsURI,
+                    TokenType = storedHeader.TokenType,
+                    Token = storedHeader.Token,
+                    MLUserName = storedHeader.MLUserName,
+                    MLPassword = storedHeader.MLPassword,
+                    PHUserName = storedHeader.PHUserName,
+                    PHPassword = storedHeader.PHPassword,
+                    TokenUserName = storedHeader.TokenUserName,
+                    TokenPassword = storedHeader.TokenPassword
                 };
             }
             catch (Exception e){ throw e; }
