@@ -687,7 +687,7 @@ namespace MinoFen.APIService
                 // 1900-01-01 stands in for "time unknown" on a failed status, an unparseable body
                 // or a network error, so callers must compare against it rather than expect an
                 // exception.
-                return validateDateTime == true ? result : new DateTime(1900, 1, 1);
+                return validateDateTime ? result : new DateTime(1900, 1, 1);
 
             }
             catch (HttpRequestException httpEx)
@@ -2016,7 +2016,7 @@ namespace MinoFen.APIService
 
                 // 1900-01-01 means "time unknown" for a failed status, a non-matching format or a
                 // network error.
-                return validateDateTime == true ? result : new DateTime(1900, 1, 1);
+                return validateDateTime ? result : new DateTime(1900, 1, 1);
             }
             catch (HttpRequestException httpEx)
             {

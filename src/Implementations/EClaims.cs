@@ -46,7 +46,7 @@ namespace MinoFen.Implementations
 
         public string ConnectionTest()
         {
-            return string.Format("Connected to CalraVo Local Server Service");
+            return "Connected to CalraVo Local Server Service";
         }
 
         /// <summary>

@@ -40,7 +40,7 @@ namespace MinoFen.Utils
             {
                 _streamWriter = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory + "Log_" + DateTime.Now.Month.ToString("00") + DateTime.Now.Day.ToString("00") + DateTime.Now.Year.ToString() + ".txt", true);
 
-                await _streamWriter.WriteLineAsync(DateTime.Now.ToString() + " : " + ex.Source?.Trim() + " : " + ex.Message.ToString().Trim());
+                await _streamWriter.WriteLineAsync(DateTime.Now.ToString() + " : " + ex.Source?.Trim() + " : " + ex.Message.Trim());
                 CleanUpStreamWriter();
             }
             finally { _writeLock.Release(); }
